@@ -1,6 +1,7 @@
 using CaltaTro.Interfaces;
 using CaltaTro.Models;
 using System.Net;
+using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 
