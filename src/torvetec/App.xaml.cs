@@ -1,4 +1,5 @@
 using System.Windows;
+using torvetec.Configuration;
 using torvetec.Services;
 
 namespace torvetec
@@ -9,6 +10,12 @@ namespace torvetec
         {
             // Initialize localization service
             var _ = LocalizationService.Instance;
+
+            // Backend and dashboard URLs given on the command line
+            if (e.Args.Length == 2)
+            {
+                AppConfiguration.SetCustomUrls(e.Args[0], e.Args[1]);
+            }
 
             base.OnStartup(e);
 
