@@ -8,7 +8,7 @@ namespace torvetec.Tests
     public class LocalDeliveryInfoServiceTests
     {
         [Fact]
-        public async Task SendDataAsync_WritesOneCamelCaseJsonFile_AndFailsForAMissingFolder()
+        public async Task SendDataAsync_WritesOneCamelCaseJsonFile_CreatesAMissingFolder_AndFailsWhereNoFolderCanBe()
         {
             string folder = Directory.CreateTempSubdirectory().FullName;
             var scanData = new ScanData
@@ -29,8 +29,11 @@ namespace torvetec.Tests
                 Assert.Equal("Editor", json.RootElement.GetProperty("applications")[0].GetProperty("name").GetString());
                 Assert.Equal("PCL", json.RootElement.GetProperty("printers")[0].GetProperty("driverName").GetString());
 
-                var missingFolder = Path.Combine(folder, "missing");
-                Assert.Equal(DeliveryResult.Failed, await new LocalDeliveryInfoService(missingFolder).SendDataAsync(scanData));
+                var missingFolder = Path.Combine(folder, "missing", "Logs");
+                Assert.Equal(DeliveryResult.Success, await new LocalDeliveryInfoService(missingFolder).SendDataAsync(scanData));
+                Assert.Single(Directory.GetFiles(missingFolder, "*.json"));
+
+                Assert.Equal(DeliveryResult.Failed, await new LocalDeliveryInfoService(file).SendDataAsync(scanData));
             }
             finally
             {

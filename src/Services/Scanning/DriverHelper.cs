@@ -170,7 +170,13 @@ namespace torvetec.Services.Scanning
                             {
                                 // Clean up the path
                                 string cleanPath = Environment.ExpandEnvironmentVariables(
-                                    imagePath.Trim('"').Split(' ')[0]);
+                                    imagePath.StartsWith("\"") ? imagePath.Split('"')[1] : imagePath.Split(' ')[0]);
+
+                                // Paths under \SystemRoot\ or without a root are relative to the Windows folder
+                                if (cleanPath.StartsWith(@"\SystemRoot\", StringComparison.OrdinalIgnoreCase))
+                                    cleanPath = cleanPath.Substring(@"\SystemRoot\".Length);
+                                if (!Path.IsPathRooted(cleanPath))
+                                    cleanPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), cleanPath);
                                 
                                 location = cleanPath;
                             }

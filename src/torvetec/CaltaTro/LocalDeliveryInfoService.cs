@@ -42,6 +42,9 @@ namespace CaltaTro.Services
                 string fileName = $"{timestamp}.json";
                 string filePath = Path.Combine(_outputDirectory, fileName);
 
+                // Create the output directory if it does not exist yet
+                Directory.CreateDirectory(_outputDirectory);
+
                 // Write the JSON to a file
                 await File.WriteAllTextAsync(filePath, jsonString);
                 Console.WriteLine($"Scan data saved to file: {filePath}");

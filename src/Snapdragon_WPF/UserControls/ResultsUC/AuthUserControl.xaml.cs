@@ -103,7 +103,8 @@ namespace torvetec.UserControls.ResultsUC
 
         private void AccessCodeTextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
-            if (!_isPlaceholderActive && string.IsNullOrEmpty(AccessCodeTextBox.Text))
+            // While the user is typing, an emptied field stays empty; the placeholder returns on LostFocus
+            if (!_isPlaceholderActive && string.IsNullOrEmpty(AccessCodeTextBox.Text) && !AccessCodeTextBox.IsFocused)
             {
                 AccessCodeTextBox.Text = LocalizationService.Instance.GetString("AccessCodePlaceholder");
                 AccessCodeTextBox.Foreground = new SolidColorBrush((Color)ColorConverter.ConvertFromString("#717171"));
