@@ -69,7 +69,7 @@ namespace torvetec
         public MainWindow()
         {
             InitializeComponent();
-            VersionTextBlock.Text = "v 1.0.4.0";
+            VersionTextBlock.Text = "v " + VersionInfo.CurrentVersion;
             LoadControls();
 
             MouseMove += Window_MouseMove;

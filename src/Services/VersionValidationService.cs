@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using CaltaTro.Models;
+using torvetec.Configuration;
 
 namespace torvetec.Services
 {
@@ -53,7 +54,7 @@ namespace torvetec.Services
                 }
                 
                 // Current application version
-                var currentVersion = "1.0.4.0";
+                var currentVersion = VersionInfo.CurrentVersion;
                 
                 // Check if current version is in the supported versions list AND is active
                 var currentVersionEntry = versionsResponse.Data.Versions
@@ -101,7 +102,7 @@ namespace torvetec.Services
                     Console.WriteLine("Cached download link: " + _cachedDownloadLink);
                 }
 
-                var currentVersion = "1.0.4.0";
+                var currentVersion = VersionInfo.CurrentVersion;
                 var currentVersionEntry = versionsResponse.Data.Versions
                     .FirstOrDefault(v => v.Version == currentVersion);
 
