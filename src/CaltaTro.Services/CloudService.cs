@@ -114,8 +114,7 @@ namespace CaltaTro.Services
                         PropertyNameCaseInsensitive = true
                     };
 
-                    var result = JsonSerializer.Deserialize<DesktopVersionApiResponse>(json, options);
-                    return result;
+                    return JsonSerializer.Deserialize<DesktopVersionApiResponse>(json, options);
                 }
                 else
                 {

@@ -125,10 +125,8 @@ namespace torvetec.Services.Scanning
 
                         // Check if this is a driver (Type & 1 != 0) or filesystem driver (Type & 2 != 0)
                         object typeObj = serviceKey.GetValue("Type");
-                        if (typeObj == null || !(typeObj is int))
+                        if (!(typeObj is int serviceType))
                             continue;
-
-                        int serviceType = (int)typeObj;
                         
                         // Check if it's a kernel driver or file system driver
                         if ((serviceType & 0x1) == 0 && (serviceType & 0x2) == 0)
@@ -141,9 +139,8 @@ namespace torvetec.Services.Scanning
                         // Get driver start type
                         string startType;
                         object startObj = serviceKey.GetValue("Start");
-                        if (startObj != null && startObj is int)
+                        if (startObj is int start)
                         {
-                            int start = (int)startObj;
                             startType = start switch
                             {
                                 0 => "Boot",

@@ -145,8 +145,7 @@ namespace torvetec.UserControls.ResultsUC
 
             for (int i = startIndex; i < startIndex + itemCount; i++)
             {
-                var app = _filteredApplications[i];
-                _displayedApplications.Add(app);
+                _displayedApplications.Add(_filteredApplications[i]);
             }
 
             UpdatePaginationControls();
@@ -345,8 +344,7 @@ namespace torvetec.UserControls.ResultsUC
         {
             if (sender is CheckBox checkBox)
             {
-                var frameworkElement = checkBox as FrameworkElement;
-                if (frameworkElement?.DataContext is SelectableApplicationInfo selectableApp)
+                if (checkBox.DataContext is SelectableApplicationInfo selectableApp)
                 {
                     selectableApp.IsSelected = true;
                     SelectionStateManager.Instance.SetApplicationSelection(selectableApp.ApplicationInfo, true);
@@ -359,8 +357,7 @@ namespace torvetec.UserControls.ResultsUC
         {
             if (sender is CheckBox checkBox)
             {
-                var frameworkElement = checkBox as FrameworkElement;
-                if (frameworkElement?.DataContext is SelectableApplicationInfo selectableApp)
+                if (checkBox.DataContext is SelectableApplicationInfo selectableApp)
                 {
                     selectableApp.IsSelected = false;
                     SelectionStateManager.Instance.SetApplicationSelection(selectableApp.ApplicationInfo, false);
