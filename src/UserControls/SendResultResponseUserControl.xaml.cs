@@ -10,7 +10,7 @@ namespace torvetec.UserControls
 {
     public partial class SendResultResponseUserControl : UserControl
     {
-        private string _baseUrl;
+        private string _dashboardUrl;
 
         public bool IsVisible { get; private set; }
         public event EventHandler Closed;
@@ -58,9 +58,9 @@ namespace torvetec.UserControls
             Show();
         }
 
-        public void ShowSuccess(string baseUrl)
+        public void ShowSuccess(string dashboardUrl)
         {
-            _baseUrl = baseUrl;
+            _dashboardUrl = dashboardUrl;
             SetSuccessIcon();
             SuccessMessagePanel.Visibility = Visibility.Visible;
             ErrorMessageText.Visibility = Visibility.Collapsed;
@@ -152,7 +152,7 @@ namespace torvetec.UserControls
                 // Open the URL in the default browser
                 ProcessStartInfo psi = new ProcessStartInfo
                 {
-                    FileName = _baseUrl,
+                    FileName = _dashboardUrl,
                     UseShellExecute = true
                 };
 

@@ -158,9 +158,9 @@ namespace torvetec.UserControls.ResultsUC
             _displayedPrinters.Clear();
             
             int startIndex = (page - 1) * ItemsPerPage;
-            int endIndex = Math.Min(ItemsPerPage, _filteredPrinters.Count - startIndex);
+            int itemCount = Math.Min(ItemsPerPage, _filteredPrinters.Count - startIndex);
             
-            for (int i = startIndex; i < startIndex + endIndex; i++)
+            for (int i = startIndex; i < startIndex + itemCount; i++)
             {
                 _displayedPrinters.Add(_filteredPrinters[i]);
             }
