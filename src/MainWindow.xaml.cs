@@ -179,7 +179,7 @@ namespace torvetec
 
         private bool IsPositionInTitleBar(Point position)
         {
-            return position.Y <= 40;
+            return position.Y >= RESIZE_BORDER_SIZE && position.Y <= 40;
         }
 
         private void Window_MouseDown(object sender, MouseButtonEventArgs e)

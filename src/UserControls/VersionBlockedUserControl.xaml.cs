@@ -60,6 +60,11 @@ namespace torvetec.UserControls
             catch (Exception ex)
             {
                 Console.WriteLine($"Failed to open download link: {ex.Message}");
+                MessageBox.Show(
+                    string.Format(LocalizationService.Instance.GetString("GeneralErrorMessage"), ex.Message) + Environment.NewLine + _downloadLink,
+                    "Error",
+                    MessageBoxButton.OK,
+                    MessageBoxImage.Error);
             }
         }
     }

@@ -25,5 +25,19 @@ namespace torvetec.Tests
             Assert.Equal(scanData.Printers.OrderBy(printer => printer.Name).Select(printer => printer.Name), scanData.Printers.Select(printer => printer.Name));
             Assert.Equal("", scanData.ScanToken);
         }
+
+        [Fact]
+        public async Task ScanData_NeverReportsLessProgressThanAlreadyShown()
+        {
+            // The steps are random, so several scans run at once to meet a low draw
+            var progresses = Enumerable.Range(0, 16).Select(_ => new RecordingProgress()).ToList();
+
+            await Task.WhenAll(progresses.Select(progress => new ScanningService().ScanData(false, false, progress)));
+
+            foreach (RecordingProgress progress in progresses)
+            {
+                Assert.Equal(progress.Values.OrderBy(value => value), progress.Values);
+            }
+        }
     }
 }

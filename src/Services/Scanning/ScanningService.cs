@@ -19,7 +19,7 @@ namespace torvetec.Services.Scanning
 
             // Get the list of installed applications
             var applications = ApplicationHelper.GetInstalledApps();
-            progress?.Report(random.Next(1, 20));
+            progress?.Report(random.Next(10, 20));
 
             // Wait a bit before starting to scan other components
             await Task.Delay(random.Next(500, 1000));
